@@ -1,0 +1,136 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class steer : MonoBehaviour
+{
+	public float maksimumDonusAcisi = 500f; //En fazla ne kadar döneceðini ayarladýðýmýz yer
+	public float direksiyonEbat = 256f; //Direksiyonun boyutu
+	
+	private Vector2 deltaPivot = Vector2.zero; //Direksiyonun merkezini pivot noktasý belirlemek
+	public float direksiyonDuzelmeHizi = 200f; //Düzelme hýzý
+	
+	public Texture2D direksiyonTexture; //Direksiyonun texture'ý
+	
+	private float direksiyonEgim; //En maksimum dönme açýsýnýn % kaç'ý yapýlýp yapýlmadýðýný gösterir -1 ile 1 arasýnda deðiþir
+	private bool direksiyonTutuluyor; //Direksiyon tutuluyor mu tutulmuyor mu
+	private Rect direksiyonKonum;
+	private Vector2 direksiyonMerkez; //"direksiyonun Gerçek merkezi" burada bulunuyor
+	
+	private float direksiyonEskiEgim; //direksiyonun eski eðimi
+	
+	/// <summary>
+	/// -1 means no finger holds the wheel; real finger ids are not negative.
+	/// </summary>
+	private int parmakId = -1;
+	
+	
+	
+	
+	//Bu fonksiyonda önemli bir dizi þey yapýlýyor
+	public void Start()
+	{
+		direksiyonTutuluyor = false; //Direksiyonun tutulmadýðýný varsayarak baþlýyoruz
+		// The wheel sits 800 px left of the right-hand wheel slot, flush with the bottom edge. On
+		// screens narrower than about 1056 px x goes negative.
+		direksiyonKonum = new Rect(Screen.width - direksiyonEbat -800 , Screen.height - direksiyonEbat -0, direksiyonEbat, direksiyonEbat);
+
+
+		
+		// GUI rects count y from the top and touches from the bottom, so the centre's y is flipped
+		// into touch space.
+		direksiyonMerkez = new Vector2(direksiyonKonum.x + (direksiyonKonum.width * 0.5f), Screen.height - direksiyonKonum.y - (direksiyonKonum.height * 0.5f));
+		direksiyonEgim = 0;
+	}
+	public float EgimiAl() //Direksiyonun eðimini veren fonksiyon (Bu bizim için çok yararlý olacak)
+	{
+		return direksiyonEgim;
+	}
+	
+	public void Update()
+	{
+		// Logs the tilt every frame.
+		print(direksiyonEgim);
+		if(direksiyonTutuluyor) //Direksiyon tutulmakta iken
+		{
+			// If the holding finger is not found this frame, kordinat stays (0,0) and the tilt is
+			// still updated from that point.
+			Vector2 kordinat = default(Vector2);
+			foreach(Touch aq in Input.touches) //Tüm Parmaklarý kontrol et
+			{
+				if(aq.fingerId == parmakId) //Direksiyonu tutan parmak mý diye kontrol ediyoruz
+				{
+					kordinat = aq.position;
+					if(aq.phase == TouchPhase.Ended || aq.phase == TouchPhase.Canceled) //Eðer DirektiyonaTutuluyor true iken parmaðýmýz çekilmiþ ise
+					{
+						direksiyonTutuluyor = false; //direksiyon tutulmuyor artýk
+					}
+				}
+			}
+			
+			
+			
+			// Vector2.Angle is unsigned, 0 to 180, so the side is taken from x below.
+			var aci = Vector2.Angle(Vector2.up, kordinat - direksiyonMerkez);//Direksiyon yukarý yani arabanýn gideceði yöne giderken direksiyon ile parmaðýmýz arasýndaki açý
+			
+			// Touches within 20 px of the centre change nothing, which avoids jumps when the angle
+			// is unstable near the centre.
+			if(Vector2.Distance(kordinat, direksiyonMerkez) <= 20.0f){} //Eðer parmak direksiyon merkezinin 20 pixel yakýnýnda ise bir time out noktasýna geliyoruz
+			else
+				if(kordinat.x > direksiyonMerkez.x)
+					direksiyonEgim -= aci - direksiyonEskiEgim;
+				else //Direksiyon zaten sýðýrken dahil bu döneceði açý kadar eðimini artýrýyoruz
+					direksiyonEgim += aci - direksiyonEskiEgim;
+			
+			if(direksiyonEgim > maksimumDonusAcisi) //Eðer Eðim maksiumum dönüþ açýsýnýn üstünde ise kendisine maksimum sýnýr koyuyoruz
+				direksiyonEgim = maksimumDonusAcisi;
+			else
+				if(direksiyonEgim < -maksimumDonusAcisi) //Eðer Eðim minumunda ise (aþaðý kýsýmda) kendisine minumum sýnýr koyuyoruz
+					direksiyonEgim = -maksimumDonusAcisi;
+			
+			// Stores the raw angle so the next frame only adds the change. Example: 30 then 45
+			// degrees on the left side adds 15.
+			direksiyonEskiEgim = aci;
+		}
+		else //Eðer direksiyon tutulmuyorsa
+		{
+			foreach(Touch aq in Input.touches)
+			{
+				if(aq.phase == TouchPhase.Began) //Eðer Sadece dokunduðumuzda
+					if(direksiyonKonum.Contains(new Vector2(aq.position.x, Screen.height - aq.position.y))) //Ve direksiyonun üzerine dokunduðumuz zaman
+					{
+						direksiyonTutuluyor = true; //Direksiyon artýk tutulduðuna dair
+						// Seeds the previous angle with the grab point so taking hold does not
+						// jump the wheel.
+						direksiyonEskiEgim = Vector2.Angle(Vector2.up, aq.position - direksiyonMerkez); //Ve direksiyonun eski aðýsýnýn aslýnda yeni doðru yere geliyor
+						parmakId = aq.fingerId;
+					}
+			}
+			
+			
+			if(!Mathf.Approximately(0, direksiyonEgim)) //Eðer 0'a eþit deðilse
+			{
+				var duzelmeMiktari = direksiyonDuzelmeHizi * Time.deltaTime;
+				
+				// Snaps to 0 when a step would overshoot. Example: 200 per second over 0.02 s is
+				// 4, so a tilt of 3 becomes 0.
+				if(Mathf.Abs(duzelmeMiktari) > Mathf.Abs(direksiyonEgim))
+					direksiyonEgim = 0;
+				else
+					if(direksiyonEgim > 0)
+						direksiyonEgim -= duzelmeMiktari;
+					else
+						direksiyonEgim += duzelmeMiktari;
+			}
+		}
+	}
+	public void OnGUI()
+	{
+		// The GUI matrix is saved and restored so the rotation affects only the wheel texture.
+		var yaz = GUI.matrix;
+		GUIUtility.RotateAroundPivot(-direksiyonEgim, direksiyonKonum.center + deltaPivot); //Döndürme komutu
+		GUI.DrawTexture(direksiyonKonum, direksiyonTexture); //Texture'ý çizme komutu
+		GUI.matrix = yaz;
+		
+	}
+}

@@ -1,0 +1,18 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Enum position. Use with BannerView.
+    /// </summary>
+    public enum AdPosition
+    {
+        /// <summary>
+        /// Position top
+        /// </summary>
+        Top,
+
+        /// <summary>
+        /// Position bottom
+        /// </summary>
+        Bottom
+    }
+}

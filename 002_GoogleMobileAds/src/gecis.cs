@@ -14,6 +14,7 @@ public class gecis : MonoBehaviour {
 		reklamObjesi = new InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID");
 
 		YeniReklamAl (null, null);
+		StartCoroutine(ReklamiGoster());
 	
 	}
 	

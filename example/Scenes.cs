@@ -95,8 +95,9 @@ public static class Scenes
 		game.timeLeft = level <= 4 ? 120f : 140f;
 		// Objects that two scripts name are one object; oyundur's "kamera" is the camera button.
 		Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
-		Wire(game, named, o => Array.IndexOf(DrivingButtons, o) >= 0);
-		Wire(manager.AddComponent<oyundur>(), named, o => Array.IndexOf(DrivingButtons, o) >= 0);
+		Func<string, bool> driving = o => Array.IndexOf(DrivingButtons, o) >= 0;
+		Wire(game, named, driving);
+		Wire(manager.AddComponent<oyundur>(), named, driving);
 		manager.AddComponent<BackToMenu>();
 		manager.AddComponent<Reklam>();
 		named["CameraButton"].AddComponent<kamera>();

@@ -81,6 +81,9 @@ public class DrivingTests : SceneTest
 		Frames(1, 0.02f);
 		int kmh = GUI.drawn.FindIndex(d => d.text == "KM/H");
 		Assert.Equal("36", GUI.drawn[kmh - 1].text);
+		Rect speed = GUI.drawn[kmh - 1].rect;
+		Assert.InRange(speed.x + speed.width, 0f, Screen.width);
+		Assert.InRange(speed.y + speed.height, 0f, Screen.height);
 		int gear = drive.currentGear;
 		Car.GetComponent<Rigidbody>().velocity = new Vector3(0f, 0f, 30f);
 		Frames(1, 0.02f);

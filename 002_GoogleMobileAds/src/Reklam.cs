@@ -52,4 +52,10 @@ public class Reklam : MonoBehaviour
         reklamObjesi.LoadAd(request);
     }
 
+    // Releases this instance's ad when the scene unloads, so ads don't pile up across reloads.
+    void OnDestroy()
+    {
+        reklamObjesi.Destroy();
+    }
+
 }

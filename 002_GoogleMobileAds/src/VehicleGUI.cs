@@ -30,11 +30,11 @@ public class VehicleGUI : MonoBehaviour
 		 GUI.skin.label.fontSize = 25;
 		 GUI.color = new Color(0f,0f,0f , 0.5f);
 		 // A dim "000" is drawn first in the same rect, so the yellow speed appears on top of it.
-		 GUI.Label(new Rect(Screen.width - 400,Screen.height - 380, 100, 30), "000");
+		 GUI.Label(new Rect(100, 100, 100, 30), "000");
 		 GUI.color = Color.yellow;
-		 GUI.Label(new Rect(Screen.width - 400,Screen.height - 380, 100, 30), ((int)v.speed).ToString());
+		 GUI.Label(new Rect(100, 100, 100, 30), ((int)v.speed).ToString());
 		GUI.skin.label.fontSize = 15;
-        GUI.Label(new Rect(Screen.width - 400,Screen.height - 350, 100, 30), "KM/H");
+        GUI.Label(new Rect(100, 130, 100, 30), "KM/H");
 		  GUI.EndGroup();
     }
 }

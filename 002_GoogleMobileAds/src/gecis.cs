@@ -50,4 +50,9 @@ public class gecis : MonoBehaviour {
 		reklamObjesi.LoadAd (gelenAd);
 	
 	}
+
+	// Releases the ad when the scene is left for the menu.
+	void OnDestroy () {
+		reklamObjesi.Destroy ();
+	}
 }

@@ -28,6 +28,12 @@ namespace GoogleMobileAds.Api
 			return loaded;
 		}
 
+		// Releases the ad: it is no longer loaded.
+		public void Destroy()
+		{
+			loaded = false;
+		}
+
 		public void Show()
 		{
 			if (!loaded)

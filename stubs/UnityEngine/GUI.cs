@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's immediate-mode GUI: it renders nothing, but keeps what the frame
-// drew (each texture or label text with its rect, and the rotation in force) for the host to read.
+// drew (each texture or label text with its screen rect, and the rotation in force) for the host to read.
 using System;
 using System.Collections.Generic;
 
@@ -39,6 +39,7 @@ namespace UnityEngine
 		private static GUISkin currentSkin = builtinSkin;
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static Color color = Color.white;
+		private static readonly Stack<Rect> groups = new Stack<Rect>();
 
 		// No skin set means the built-in one, as in the engine.
 		public static GUISkin skin
@@ -63,17 +64,25 @@ namespace UnityEngine
 			Draw(position, text, null);
 		}
 
+		// A group moves what is drawn in it by its own position.
 		public static void BeginGroup(Rect position)
 		{
+			groups.Push(position);
 		}
 
 		public static void EndGroup()
 		{
+			groups.Pop();
 		}
 
 		private static void Draw(Rect position, string text, Texture image)
 		{
 			float angle = (float)Math.Atan2(matrix[1, 0], matrix[0, 0]) * Mathf.Rad2Deg;
+			foreach (Rect group in groups)
+			{
+				position.x += group.x;
+				position.y += group.y;
+			}
 			drawn.Add(new Drawn { rect = position, text = text, texture = image, angle = angle });
 		}
 	}

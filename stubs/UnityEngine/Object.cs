@@ -19,6 +19,8 @@ namespace UnityEngine
 			if (gameObject == null)
 			{
 				Component component = (Component)obj;
+				if (component.awoken)
+					PlayerLoop.Call(component, "OnDestroy");
 				component.gameObject.components.Remove(component);
 				return;
 			}

@@ -76,12 +76,12 @@ public class Direksiyon: MonoBehaviour
 		if(direksiyonTutuluyor)
 		{
 			Vector2 tutulanPozisyon=new Vector2();
-			foreach(Touch item_0 in Input.touches)
+			foreach(Touch dokunus in Input.touches)
 			{
-				if(item_0.fingerId == parmakId)
+				if(dokunus.fingerId == parmakId)
 				{
-					tutulanPozisyon = item_0.position;
-					if(item_0.phase == TouchPhase.Ended || item_0.phase == TouchPhase.Canceled)
+					tutulanPozisyon = dokunus.position;
+					if(dokunus.phase == TouchPhase.Ended || dokunus.phase == TouchPhase.Canceled)
 						direksiyonTutuluyor = false;
 				}
 			}
@@ -111,14 +111,14 @@ public class Direksiyon: MonoBehaviour
 		}
 		else
 		{
-			foreach(Touch item_1 in Input.touches)
+			foreach(Touch dokunus in Input.touches)
 			{
-				if(item_1.phase == TouchPhase.Began)
-					if(direksiyonKonum.Contains(new Vector2(item_1.position.x,Screen.height - item_1.position.y)))
+				if(dokunus.phase == TouchPhase.Began)
+					if(direksiyonKonum.Contains(new Vector2(dokunus.position.x,Screen.height - dokunus.position.y)))
 					{
 						direksiyonTutuluyor = true;
-						direksiyonEskiEgim = Vector2.Angle(Vector2.up,item_1.position - direksiyonMerkez);
-						parmakId = item_1.fingerId;
+						direksiyonEskiEgim = Vector2.Angle(Vector2.up,dokunus.position - direksiyonMerkez);
+						parmakId = dokunus.fingerId;
 					}
 			}
 

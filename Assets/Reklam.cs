@@ -12,11 +12,11 @@ public class Reklam : MonoBehaviour
     /// <summary>
     /// Static, so the count of starts is shared by every instance and survives scene reloads.
     /// </summary>
-    public static int degisken = 0;
+    public static int baslatmaSayisi = 0;
 
     void Start()
     {
-        degisken++;
+        baslatmaSayisi++;
         reklamObjesi = new GoogleMobileAds.Api.InterstitialAd("YOUR_AD_UNIT_ID");
         // Each closed ad triggers a fresh load, so the next show has an ad ready.
         reklamObjesi.AdClosed += YeniReklamAl;
@@ -27,12 +27,12 @@ public class Reklam : MonoBehaviour
     {
         reklam = PlayerPrefs.GetInt("reklam");
         
-        if (degisken ==4)
+        if (baslatmaSayisi ==4)
         {
             StartCoroutine(ReklamiGoster());
             // Resetting right after starting the coroutine keeps it from being started again on
             // later frames; the count restarts, so the next ad comes after four more starts.
-            degisken = 0;
+            baslatmaSayisi = 0;
         }
 
     }

@@ -45,9 +45,9 @@ public class gecis : MonoBehaviour {
 	/// </summary>
 	public void YeniReklamAl(object sender, System.EventArgs args){
 	
-		AdRequest gelenAd = new AdRequest.Builder().Build();
+		AdRequest request = new AdRequest.Builder().Build();
 
-		reklamObjesi.LoadAd (gelenAd);
+		reklamObjesi.LoadAd (request);
 	
 	}
 

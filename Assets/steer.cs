@@ -56,12 +56,12 @@ public class steer : MonoBehaviour
 			// If the holding finger is not found this frame, kordinat stays (0,0) and the tilt is
 			// still updated from that point.
 			Vector2 kordinat = default(Vector2);
-			foreach(Touch aq in Input.touches) //Tüm Parmaklarý kontrol et
+			foreach(Touch dokunus in Input.touches) //Tüm Parmaklarý kontrol et
 			{
-				if(aq.fingerId == parmakId) //Direksiyonu tutan parmak mý diye kontrol ediyoruz
+				if(dokunus.fingerId == parmakId) //Direksiyonu tutan parmak mý diye kontrol ediyoruz
 				{
-					kordinat = aq.position;
-					if(aq.phase == TouchPhase.Ended || aq.phase == TouchPhase.Canceled) //Eðer DirektiyonaTutuluyor true iken parmaðýmýz çekilmiþ ise
+					kordinat = dokunus.position;
+					if(dokunus.phase == TouchPhase.Ended || dokunus.phase == TouchPhase.Canceled) //Eðer DirektiyonaTutuluyor true iken parmaðýmýz çekilmiþ ise
 					{
 						direksiyonTutuluyor = false; //direksiyon tutulmuyor artýk
 					}
@@ -94,16 +94,16 @@ public class steer : MonoBehaviour
 		}
 		else //Eðer direksiyon tutulmuyorsa
 		{
-			foreach(Touch aq in Input.touches)
+			foreach(Touch dokunus in Input.touches)
 			{
-				if(aq.phase == TouchPhase.Began) //Eðer Sadece dokunduðumuzda
-					if(direksiyonKonum.Contains(new Vector2(aq.position.x, Screen.height - aq.position.y))) //Ve direksiyonun üzerine dokunduðumuz zaman
+				if(dokunus.phase == TouchPhase.Began) //Eðer Sadece dokunduðumuzda
+					if(direksiyonKonum.Contains(new Vector2(dokunus.position.x, Screen.height - dokunus.position.y))) //Ve direksiyonun üzerine dokunduðumuz zaman
 					{
 						direksiyonTutuluyor = true; //Direksiyon artýk tutulduðuna dair
 						// Seeds the previous angle with the grab point so taking hold does not
 						// jump the wheel.
-						direksiyonEskiEgim = Vector2.Angle(Vector2.up, aq.position - direksiyonMerkez); //Ve direksiyonun eski aðýsýnýn aslýnda yeni doðru yere geliyor
-						parmakId = aq.fingerId;
+						direksiyonEskiEgim = Vector2.Angle(Vector2.up, dokunus.position - direksiyonMerkez); //Ve direksiyonun eski aðýsýnýn aslýnda yeni doðru yere geliyor
+						parmakId = dokunus.fingerId;
 					}
 			}
 			
@@ -127,10 +127,10 @@ public class steer : MonoBehaviour
 	public void OnGUI()
 	{
 		// The GUI matrix is saved and restored so the rotation affects only the wheel texture.
-		var yaz = GUI.matrix;
+		var matrixYedek = GUI.matrix;
 		GUIUtility.RotateAroundPivot(-direksiyonEgim, direksiyonKonum.center + deltaPivot); //Döndürme komutu
 		GUI.DrawTexture(direksiyonKonum, direksiyonTexture); //Texture'ý çizme komutu
-		GUI.matrix = yaz;
+		GUI.matrix = matrixYedek;
 		
 	}
 }

@@ -13,7 +13,7 @@ public abstract class SceneTest
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1f;
 		GasPedal.tapcount = 0;
-		Reklam.degisken = 0;
+		Reklam.baslatmaSayisi = 0;
 		SmoothFollow.durumkamera = 0;
 		SmoothFollow.height = 5f;
 		InterstitialAd.shownCount = 0;

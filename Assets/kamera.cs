@@ -27,7 +27,7 @@ public class kamera : MonoBehaviour
 		{
 			SmoothFollow.durumkamera = 0;
 			// Height 5 for state 0, height 2 for state 1.
-			SmoothFollow.height = (int)kameraYuksekligi;
+			SmoothFollow.height = kameraYuksekligi;
 		}
 		else if(SmoothFollow.durumkamera == 0 )
 		{

@@ -125,7 +125,7 @@ public class GameManager : MonoBehaviour
 				{
 				    // Flag read by the main menu to know which level can be played; each level
 				    // unlocks the next, and "Level 20" unlocks none.
-				    PlayerPrefs.SetInt("Level 2", 1);//ana menüdeki oynanacak level sayýsý için
+				    PlayerPrefs.SetInt("Level 2", 1);//ana menüdeki oynanacak level sayısı için
 					// Stars come from time left: [80,120) gives three, [40,80) two, [0,40) one.
 					// Time left of 120 or more gives no star here.
 					if(timeLeft < 120 && !(timeLeft < 80) )

@@ -14,6 +14,7 @@ public class DrivingTests : SceneTest
 		Assert.Equal(-90f, Wheel.EgimiAl(), 3);
 		Assert.Equal(9f, Wheel.wheelFL.steerAngle, 3);
 		Assert.Equal(9f, Wheel.wheelFR.steerAngle, 3);
+		Assert.Equal(90f, GUI.drawn.Find(d => d.texture == Wheel.direksiyonTexture).angle, 3);
 		Frames(6, 0.1f);
 		Assert.Equal(0f, Wheel.EgimiAl());
 	}
